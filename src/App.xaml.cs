@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows;
 
-// ================== 入口 ==================
 namespace GameDownloadWpf
 {
     public partial class App : System.Windows.Application
