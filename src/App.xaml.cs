@@ -13,7 +13,7 @@ namespace GameDownloadWpf
             PresentationTraceSources.MarkupSource.Switch.Level = SourceLevels.All;
             PresentationTraceSources.DataBindingSource.Switch.Level = SourceLevels.All;
             // Only exceptions raised on the UI dispatcher thread reach this handler.
-            base.DispatcherUnhandledException += (s, e) =>
+            DispatcherUnhandledException += (s, e) =>
             {
                 // Relative path, so it lands in the working folder and replaces any earlier file.
                 File.WriteAllText("exception.txt", "启动异常：" + e.Exception);
